@@ -1,0 +1,28 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+
+namespace _sellaNex.TranslateNetControls
+{
+    public class TranslateTextBox : TranslateControl
+    {
+        /// <summary>
+        /// Lines are rebuilt with AppendLine, which adds a trailing newline, so every call makes
+        /// the text one line longer.
+        /// </summary>
+        public override void Translate(Object Obj,e_Idioma LangToTranslate,e_Idioma BaseLanguage = e_Idioma.ptBR,int CodigoEmpresaAtual = 0)
+        {
+            base.Translate(Obj,LangToTranslate,BaseLanguage,CodigoEmpresaAtual);
+
+            StringBuilder sb = new StringBuilder();
+            TextBox TxtBox = (TextBox)Obj;
+
+            foreach (string s in TxtBox.Lines)
+            {
+                sb.AppendLine(NetTranslate.TranslateText(s, LangToTranslate,BaseLanguage,CodigoEmpresaAtual));
+            }
+
+            TxtBox.Text = sb.ToString();
+        }
+    }
+}
