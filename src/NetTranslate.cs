@@ -88,8 +88,8 @@ namespace _sellaNex
                     aaMk.Add(t.mkMK, t);
                     aaPtPT.Add(t.ptPT, t);
                 }
-                // aaPtPT is filled but not registered, so ptPT cannot be chosen as a base
-                // language.
+                // A forced load registers the trees again.
+                dicts.Clear();
                 dicts.Add(e_Idioma.ptBR, aaPt);
                 dicts.Add(e_Idioma.frFR, aaFr);
                 dicts.Add(e_Idioma.enEN, aaEn);
@@ -105,6 +105,7 @@ namespace _sellaNex
                 dicts.Add(e_Idioma.arAR, aaArAR);
                 dicts.Add(e_Idioma.geGE, aaGe);
                 dicts.Add(e_Idioma.mkMK, aaMk);
+                dicts.Add(e_Idioma.ptPT, aaPtPT);
 
                 tr.Dispose();
             }
@@ -144,13 +145,6 @@ namespace _sellaNex
         static AATree<string, NetDictionary> aaEsCA = new AATree<string, NetDictionary>();
         
 
-        /// <summary>
-        /// Shared scratch field written by TranslateText, so concurrent calls from different
-        /// threads can overwrite each other's tree.
-        /// </summary>
-        static AATree<string, NetDictionary> aa;
-
-
         static Dictionary<e_Idioma, AATree<string, NetDictionary>> dicts = new Dictionary<e_Idioma, AATree<string, NetDictionary>>();
 
 
@@ -182,7 +176,7 @@ namespace _sellaNex
                     // If the base language has no tree, the text is returned unchanged.
                     if (dicts.ContainsKey(BaseLanguage))
                     {
-                        aa = dicts[BaseLanguage];
+                        AATree<string, NetDictionary> aa = dicts[BaseLanguage];
 
                         // A word that is not found returns itself from GetText. An empty
                         // translation counts as missing and leaves the input in place.
