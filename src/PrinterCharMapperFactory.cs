@@ -60,6 +60,7 @@ namespace _sellaNex
            mapper.Add('Ž',166);
            mapper.Add('ž',167);
            mapper.Add('Ě',183);
+           mapper.Add('ě',216);
 
            return mapper;
        }
@@ -72,7 +73,7 @@ namespace _sellaNex
            // letter adds one. Inserting or removing a letter shifts every code after it.
            string strtBasic="ΑΒΓΔΕΖΗΘΙΚΛΜΝΞΟΠΡΣΤΥΦΧΨΩαβγδεζηθικλμνξοπρσςτυφχψ";
 
-           // The string has 49 letters, so the codes run 128 to 176. A byte counter cannot reach
+           // The string has 48 letters, so the codes run 128 to 175. A byte counter cannot reach
            // 255 here.
            byte idx = 128;
 
@@ -114,14 +115,13 @@ namespace _sellaNex
 
             strtBasic = "абвгдежзийклмнопрстуфхцчшщъыьэюя";
 
-            // Lower case restarts at 128, so each lowercase letter prints with the same byte as
-            // its uppercase letter.
-            idx = 128;
+            // Lower case as in code page 866: а to п are 160 to 175, р to я are 224 to 239.
+            idx = 160;
 
             foreach (char chr in strtBasic)
             {
                 m.Add(chr, idx);
-                idx++;
+                idx = (byte)(chr == 'п' ? 224 : idx + 1);
             }
 
             return m;
@@ -139,9 +139,7 @@ namespace _sellaNex
             m.Add('Ќ',138);
             m.Add('Џ',150);
             m.Add('џ',230);
-            // This maps the Latin 's' to its own value, so the output is the same as with no
-            // entry.
-            m.Add('s',115);
+            m.Add('ѕ',115);
             m.Add('Ѕ',83);
             m.Add('Њ',141);
 
