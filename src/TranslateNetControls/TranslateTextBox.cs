@@ -7,8 +7,8 @@ namespace _sellaNex.TranslateNetControls
     public class TranslateTextBox : TranslateControl
     {
         /// <summary>
-        /// Lines are rebuilt with AppendLine, which adds a trailing newline, so every call makes
-        /// the text one line longer.
+        /// Lines are rebuilt with AppendLine, and the newline after the last one is cut, so the
+        /// text keeps its number of lines.
         /// </summary>
         public override void Translate(Object Obj,e_Idioma LangToTranslate,e_Idioma BaseLanguage = e_Idioma.ptBR,int CodigoEmpresaAtual = 0)
         {
@@ -22,7 +22,7 @@ namespace _sellaNex.TranslateNetControls
                 sb.AppendLine(NetTranslate.TranslateText(s, LangToTranslate,BaseLanguage,CodigoEmpresaAtual));
             }
 
-            TxtBox.Text = sb.ToString();
+            TxtBox.Text = sb.ToString(0, Math.Max(0, sb.Length - Environment.NewLine.Length));
         }
     }
 }
