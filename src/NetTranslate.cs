@@ -51,7 +51,7 @@ namespace _sellaNex
                 // A non-empty Dictionary.xml beside the application takes precedence over the
                 // embedded resource. The whole file is read only to test that it is not empty.
                 if (File.Exists(fileName) &&  File.ReadAllText(fileName) != "")
-                    strm = File.Open(fileName,FileMode.Open);
+                    strm = File.OpenRead(fileName);
                 else 
                     strm=exe.GetManifestResourceStream(resourceName);
 

@@ -45,7 +45,10 @@ namespace _sellaNex.Tests
             File.WriteAllText(file, "<Dictionary><Word><ptBR>Arquivo</ptBR><enEN>Document</enEN></Word></Dictionary>");
             try
             {
-                NetTranslate.LoadFromResources(true);
+                // The load asks for read access alone, so it works beside another reader, as it
+                // does in a folder the user can only read.
+                using (File.OpenRead(file))
+                    NetTranslate.LoadFromResources(true);
                 Assert.Equal("Document", NetTranslate.TranslateText("Arquivo", e_Idioma.enEN));
             }
             finally

@@ -19,9 +19,9 @@ namespace _sellaNex.TranslateNetControls
 
             foreach (ToolStripItem tsi in mstr.Items)
             {
-                // Only exact ToolStripMenuItem instances are recursed into. Subclasses and other
-                // items have only their own Text translated.
-                if(tsi.GetType()==typeof(ToolStripMenuItem))
+                // ToolStripMenuItem instances, subclasses included, are recursed into. Other items
+                // have only their own Text translated.
+                if(tsi is ToolStripMenuItem)
                 {
                     TranslateToolStripMenuItem((ToolStripMenuItem)tsi,LangToTranslate,BaseLanguage,CodigoEmpresaAtual);
                 }

@@ -15,11 +15,11 @@ namespace _sellaNex.TranslateNetControls
 
             foreach (ToolStripItem tli in ts.Items)
             {
-                // The item text is translated even for dropdown buttons. Only exact
-                // ToolStripDropDownButton types have their children translated.
+                // The item text is translated even for dropdown buttons.
+                // ToolStripDropDownButton items, subclasses included, have their children translated.
                 tli.Text = NetTranslate.TranslateText(tli.Text, LangToTranslate, BaseLanguage, CodigoEmpresaAtual);
 
-                if (tli.GetType() == typeof(ToolStripDropDownButton))
+                if (tli is ToolStripDropDownButton)
                 {
                     foreach (ToolStripItem tsi in ((ToolStripDropDownButton)tli).DropDownItems)
                         if (tsi is ToolStripMenuItem)
