@@ -32,7 +32,7 @@ namespace _sellaNex
                 Assembly exe;
                 string resourceName;
 
-                exe = System.Reflection.Assembly.GetExecutingAssembly();
+                exe = Assembly.GetExecutingAssembly();
 
                 Assembly apl = Assembly.GetEntryAssembly();
 
@@ -40,8 +40,6 @@ namespace _sellaNex
                 // assembly, the current directory is used.
                 string PathApl=(apl != null ? Path.GetDirectoryName(apl.Location) + "\\" :"");
 
-                var resourceNames = exe.GetManifestResourceNames();
-                
                 string fileName = PathApl + "Dictionary.xml";
 
                 resourceName = "_sellaNex.Resources.Dictionary.xml";
@@ -203,9 +201,6 @@ namespace _sellaNex
                     // is returned.
                     Log5NetLocal.log.Error("erreur dans le dico"+ex.Message);
                 }
-                finally
-                {
-                }
 
                 return aWord;
             }
@@ -235,9 +230,7 @@ namespace _sellaNex
                             dic = aaPt[aWord];
                     
                 
-                string txt="";
-                
-                txt= GetText(aWord, LangToTranslate, dic);
+                string txt = GetText(aWord, LangToTranslate, dic);
 
                 txt=AdjustTextToReturn(ref txt);
 

@@ -129,11 +129,9 @@ namespace _sellaNex
 
         static Mapper GetMKMapper()
         {
-            Mapper m = new Mapper();
-
-            // The mapper created above is replaced by the Russian one, and the Macedonian letters
-            // are added on top. Adding a letter already in the Russian set would throw.
-            m = GetRussMapper();
+            // The Macedonian letters are added on top of the Russian ones. Adding a letter already
+            // in the Russian set would throw.
+            Mapper m = GetRussMapper();
 
             m.Add('Ѓ',131);
             m.Add('Ќ',138);
