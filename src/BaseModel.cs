@@ -29,7 +29,7 @@ namespace _sellaNex
                     }
                     catch (Exception e)
                     {
-                        Log5NetLocal.log.TraceException(e);
+                        Log4NetLocal.log.TraceException(e);
                     }
                 }
             }
@@ -52,7 +52,7 @@ namespace _sellaNex
                 }
                 catch (Exception e)
                 {
-                    Log5NetLocal.log.TraceException(e);
+                    Log4NetLocal.log.TraceException(e);
                 }
             }
         }

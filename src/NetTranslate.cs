@@ -199,7 +199,7 @@ namespace _sellaNex
                 {
                     // Any failure, including a lookup error, is logged and the untranslated input
                     // is returned.
-                    Log5NetLocal.log.Error("erreur dans le dico"+ex.Message);
+                    Log4NetLocal.log.Error("erreur dans le dico"+ex.Message);
                 }
 
                 return aWord;

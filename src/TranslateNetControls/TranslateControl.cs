@@ -52,7 +52,7 @@ namespace _sellaNex.TranslateNetControls
                         }
                         catch (Exception ex)
                         {
-                            Log5NetLocal.log.TraceException(ex);
+                            Log4NetLocal.log.TraceException(ex);
                         }
                     }
                 }
